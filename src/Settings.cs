@@ -23,9 +23,9 @@ namespace NAudioWpfDemo
         /// </summary>
         private float contrast;
         private int bmpsize;
-        private float power0;
-        private float power1;
-        private float power2;
+        private float bluepower;
+        private float greenpower;
+        private float redpower;
         private int windowsize;
         /// <summary>
         /// Both settings paths are data members too, so they are written into the saved settings
@@ -85,8 +85,8 @@ namespace NAudioWpfDemo
         public float BluePower
         {
             // Like the green and red weights below, this is a float with no fixed range.
-            get => power0;
-            set => power0 = value;
+            get => bluepower;
+            set => bluepower = value;
         }
 
         /// <summary>
@@ -95,8 +95,8 @@ namespace NAudioWpfDemo
         [DataMember]
         public float GreenPower
         {
-            get => power1;
-            set => power1 = value;
+            get => greenpower;
+            set => greenpower = value;
         }
 
         /// <summary>
@@ -105,8 +105,8 @@ namespace NAudioWpfDemo
         [DataMember]
         public float RedPower
         {
-            get => power2;
-            set => power2 = value;
+            get => redpower;
+            set => redpower = value;
         }
 
         /// <summary>
