@@ -31,8 +31,8 @@ namespace NAudioWpfDemo
         /// Both settings paths are data members too, so they are written into the saved settings
         /// and restored when loading.
         /// </summary>
-        private string exportJson;
-        private string importJson;
+        private string exportpath;
+        private string importpath;
         private int maxblue;
         private int maxgreen;
         private int maxred;
@@ -125,8 +125,8 @@ namespace NAudioWpfDemo
         [DataMember]
         public string ExportSettingsPath
         {
-            get => exportJson;
-            set => exportJson = value;
+            get => exportpath;
+            set => exportpath = value;
         }
 
         /// <summary>
@@ -135,8 +135,8 @@ namespace NAudioWpfDemo
         [DataMember]
         public string ImportSettingsPath
         {
-            get => importJson;
-            set => importJson = value;
+            get => importpath;
+            set => importpath = value;
         }
 
         /// <summary>
