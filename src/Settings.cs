@@ -1,6 +1,3 @@
-using System.IO;
-using System.Runtime.Serialization.Json;
-
 using System.Runtime.Serialization;
 
 namespace NAudioWpfDemo
